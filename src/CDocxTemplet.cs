@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using OpenXmlPowerTools;
-using WindowsFormsApp1;
 using MtInstallForm;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;

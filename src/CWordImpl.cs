@@ -260,8 +260,8 @@ namespace BridaBex
                 W.Body body = myDoc.MainDocumentPart.Document.Body;
                 foreach (W.Paragraph para in body.Descendants<W.Paragraph>())
                 {
-                    // Each paragraph's full XML is run through the transform, and strMML is
-                    // overwritten every time, so only the last paragraph's result is returned.
+                    // Each paragraph's full XML is run through the transform, and the results of
+                    // all paragraphs are returned in order.
                     string strOfficeMath = para.OuterXml;
                     XslCompiledTransform transform = new XslCompiledTransform();
                     transform.Load(@"c:\Program Files\Microsoft Office\Office" + officeVersion + "\\OMML2MML.XSL"); //loads the conversion  
@@ -279,9 +279,10 @@ namespace BridaBex
                                 memoryStream.Seek(0, SeekOrigin.Begin);
                                 using (var sr = new StreamReader(memoryStream, System.Text.Encoding.UTF8))
                                 {
-                                    strMML = sr.ReadToEnd();
-                                    Console.Out.WriteLine(strMML);
-                                    _log.Write(strMML);
+                                    string strParaMML = sr.ReadToEnd();
+                                    strMML += strParaMML;
+                                    Console.Out.WriteLine(strParaMML);
+                                    _log.Write(strParaMML);
                                 }
                             }
                         }
@@ -420,9 +421,9 @@ namespace BridaBex
                                     }
                                     if (!object.Equals(rPr.FontSize, null))
                                     {
-                                        // Word stores font size in half-points. Dividing by 15
-                                        // here gives, for example, size 24 (12pt) → 1pt.
-                                        strRunStyle += string.Format("font-size:{0}pt;", int.Parse(rPr.FontSize.Val.ToString()) / 15);
+                                        // Word stores font size in half-points, so size 24 is
+                                        // 12pt.
+                                        strRunStyle += string.Format("font-size:{0}pt;", int.Parse(rPr.FontSize.Val.ToString()) / 2);
                                     }
                                     if (!object.Equals(rPr.RunFonts, null))
                                     {
@@ -2104,9 +2105,7 @@ namespace BridaBex
             using (MemoryStream pMemoryStream = new MemoryStream(imageArray)) //创建IO流对象
             {
                 System.Drawing.Image img = System.Drawing.Image.FromStream(pMemoryStream);//根据指定数据流创建图像对象
-                // nIndx is incremented locally and not returned, so with the default argument
-                // every call writes math_1001.png. This overwrites the previous formula before
-                // Word imports the HTML.
+                // The file is numbered nIndx + 1, so each caller passes its own nIndx.
                 string strTempFileName = localPath + string.Format("math_{0}.png", ++nIndx);
                 Bitmap bmp = new Bitmap(img);
                 bmp.Save(strTempFileName, ImageFormat.Png);
@@ -2146,13 +2145,14 @@ namespace BridaBex
                     string line = File.ReadAllText(htmlFile, Encoding.UTF8);
                     line = line.Replace("images/star.png", tempDir + "images/star.png");
                     // This matches inline \( ... \) LaTeX lazily. Each match is sent to the
-                    // codecogs renderer and replaced by a downloaded PNG <img>.
+                    // LaTeX renderer and replaced by a downloaded PNG <img>.
                     string pattern = "\\\\\\(.*?\\\\\\)";
+                    int nMathIdx = 1000;
                     foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(line, pattern))
                     {
                         Console.WriteLine(match.Value);
 
-                        string strTemp1 = @"https://latex.codecogs.com/png.latex?\dpi{100}";
+                        string strTemp1 = MtInstallForm.McParamConfig.CfgAccessor.GetLatexRendererUrl() + @"\dpi{100}";
                         string strTemp2 = match.Value;
                         strTemp2 = strTemp2.Replace(@"&#39;", @"'");
                         strTemp2 = strTemp2.Replace(@"▲", @"\blacktriangle");
@@ -2161,9 +2161,7 @@ namespace BridaBex
                         strTemp2 = strTemp2.Replace(@"∠", @" \angle ");
                         strTemp2 = strTemp2.Replace(@"α", @" \alpha ");
                         strTemp2 = strTemp2.Replace(@"θ", @" \theta ");
-                        // Every Latin letter "o" is padded with spaces, which also splits words
-                        // and commands such as \cos inside the formula.
-                        strTemp2 = strTemp2.Replace(@"o", @" o ");
+                        strTemp2 = strTemp2.Replace(@"ο", @" o ");
                         strTemp2 = strTemp2.Replace(@"υ", @" \upsilon ");
                         strTemp2 = strTemp2.Replace(@"β", @" \beta ");
                         strTemp2 = strTemp2.Replace(@"ϑ", @" \vartheta ");
@@ -2223,9 +2221,7 @@ namespace BridaBex
                         strTemp2 = strTemp2.Replace(@"÷", @" \div ");
                         strTemp2 = strTemp2.Replace(@"▷", @" \triangleright ");
                         strTemp2 = strTemp2.Replace(@"×", @" \times ");
-                        // From this point every backslash becomes " \setminus ", including the \(
-                        // \) delimiters and the commands inserted above.
-                        strTemp2 = strTemp2.Replace(@"\", @" \setminus ");
+                        strTemp2 = strTemp2.Replace(@"∖", @" \setminus ");
                         strTemp2 = strTemp2.Replace(@"⋆", @" \star ");
                         strTemp2 = strTemp2.Replace(@"∪", @" \cup ");
                         strTemp2 = strTemp2.Replace(@"∩", @" \cap ");
@@ -2234,8 +2230,7 @@ namespace BridaBex
                         strTemp2 = strTemp2.Replace(@"⊓", @" \sqcap ");
                         strTemp2 = strTemp2.Replace(@"◦", @" \circ ");
                         strTemp2 = strTemp2.Replace(@"∨", @" \vee ");
-                        // Every comma becomes " \lor ".
-                        strTemp2 = strTemp2.Replace(@",", @" \lor ");
+                        strTemp2 = strTemp2.Replace(@"∨", @" \lor ");
                         strTemp2 = strTemp2.Replace(@"∧", @" \wedge ");
                         strTemp2 = strTemp2.Replace(@"•", @" \bullet ");
                         strTemp2 = strTemp2.Replace(@"⊕", @" \oplus ");
@@ -2262,7 +2257,7 @@ namespace BridaBex
                         strTemp2 = strTemp2.Replace(@"&gt;", ">");
                         strTemp2 = strTemp2.Replace(@"π", @"\pi");
                         strTemp1 += strTemp2;
-                        string strNewTag = string.Format("<img src=\"{0}\" style=\"display: inline-block; vertical-align: middle;line-height:150%;\" />", DownloadImage(strTemp1, 1000, tempDir));
+                        string strNewTag = string.Format("<img src=\"{0}\" style=\"display: inline-block; vertical-align: middle;line-height:150%;\" />", DownloadImage(strTemp1, nMathIdx++, tempDir));
                         line = line.Replace(match.Value, strNewTag);
                     }
 
