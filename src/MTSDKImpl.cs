@@ -25,11 +25,9 @@ namespace BridaBex
         /// </summary>
         public bool GetGifFromMathML(ConvertEquation ce, string mathXml, string gifFile, string mathMLFileName)
         {
-            string strXmlFile = Path.ChangeExtension(gifFile, ".xml");
-            string strMathMLFile = Path.Combine(Path.GetDirectoryName(gifFile), mathMLFileName);
-            File.WriteAllText(strXmlFile, mathXml);
-            return ce.Convert(new EquationInputFileText(strXmlFile), new EquationOutputFileGIF(gifFile))
-                && ce.Convert(new EquationInputFileText(strXmlFile), new EquationOutputFileText(strMathMLFile, "MathML2 (m namespace).tdl"));
+            string strMathMLFile = gifFile.Substring(0, gifFile.LastIndexOf("\\") + 1) + mathMLFileName;
+            return ce.Convert(new EquationInputText(mathXml), new EquationOutputFileGIF(gifFile))
+                && ce.Convert(new EquationInputText(mathXml), new EquationOutputFileText(strMathMLFile, "MathML2 (m namespace).tdl"));
         }
     }
 }

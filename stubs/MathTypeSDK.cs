@@ -5,33 +5,34 @@ namespace BridaBex
 {
     class EquationInput
     {
-        public string strFileName;
     }
 
     class EquationOutput
     {
-        public string strFileName;
-        public string strOutTrans;
     }
 
     class EquationInputFileWMF : EquationInput
     {
+        public string strFileName;
         public EquationInputFileWMF(string strFileName)
         {
             this.strFileName = strFileName;
         }
     }
 
-    class EquationInputFileText : EquationInput
+    class EquationInputText : EquationInput
     {
-        public EquationInputFileText(string strFileName)
+        public string strText;
+        public EquationInputText(string strText)
         {
-            this.strFileName = strFileName;
+            this.strText = strText;
         }
     }
 
     class EquationOutputFileText : EquationOutput
     {
+        public string strFileName;
+        public string strOutTrans;
         public EquationOutputFileText(string strFileName, string strOutTrans)
         {
             this.strFileName = strFileName;
@@ -41,6 +42,7 @@ namespace BridaBex
 
     class EquationOutputFileGIF : EquationOutput
     {
+        public string strFileName;
         public EquationOutputFileGIF(string strFileName)
         {
             this.strFileName = strFileName;
