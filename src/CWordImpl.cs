@@ -903,7 +903,7 @@ namespace BridaBex
             }
             _log.Write("文件下载成功：" + outPath);
         }
-        protected static void AddImageToRun(W.Run run, string relationshipId, int idx, int width = 0, int height = 0)
+        internal static void AddImageToRun(W.Run run, string relationshipId, int idx, int width = 0, int height = 0)
         {
             int i;
             idx = (i = idx + 1);

@@ -47,45 +47,25 @@ namespace BridaBex
             mainDocumentPart1.Document = new Document(body1);
         }
 
-        // Generates a centred paragraph holding the picture (PNG or JPEG) as an inline drawing,
-        // sized from its pixels at 96 dpi (9525 EMU a pixel).
+        // Generates a centred paragraph holding the picture (PNG or JPEG) as an inline drawing
+        // (CWordImpl.AddImageToRun), sized from its pixels.
         internal static Paragraph GeneratePictureParagraph(MainDocumentPart mainDocumentPart1, string strPicture)
         {
             byte[] picture = System.IO.File.ReadAllBytes(strPicture);
-            long nCx, nCy;
+            int nWidth, nHeight;
             ImagePartType imagePartType;
             using (System.Drawing.Image img = System.Drawing.Image.FromStream(new System.IO.MemoryStream(picture)))
             {
-                nCx = img.Width * 9525L;
-                nCy = img.Height * 9525L;
+                nWidth = img.Width;
+                nHeight = img.Height;
                 imagePartType = img.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Jpeg) ? ImagePartType.Jpeg : ImagePartType.Png;
             }
             ImagePart imagePart1 = mainDocumentPart1.AddImagePart(imagePartType);
             imagePart1.FeedData(new System.IO.MemoryStream(picture));
-            string relationshipId = mainDocumentPart1.GetIdOfPart(imagePart1);
 
-            Drawing drawing1 = new Drawing(
-                new wp.Inline(
-                    new wp.Extent() { Cx = nCx, Cy = nCy },
-                    new wp.EffectExtent() { LeftEdge = 0L, TopEdge = 0L, RightEdge = 0L, BottomEdge = 0L },
-                    new wp.DocProperties() { Id = 1U, Name = "Picture 1" },
-                    new wp.NonVisualGraphicFrameDrawingProperties(new a.GraphicFrameLocks() { NoChangeAspect = true }),
-                    new a.Graphic(
-                        new a.GraphicData(
-                            new pic.Picture(
-                                new pic.NonVisualPictureProperties(
-                                    new pic.NonVisualDrawingProperties() { Id = 0U, Name = System.IO.Path.GetFileName(strPicture) },
-                                    new pic.NonVisualPictureDrawingProperties()),
-                                new pic.BlipFill(
-                                    new a.Blip() { Embed = relationshipId },
-                                    new a.Stretch(new a.FillRectangle())),
-                                new pic.ShapeProperties(
-                                    new a.Transform2D(new a.Offset() { X = 0L, Y = 0L }, new a.Extents() { Cx = nCx, Cy = nCy }),
-                                    new a.PresetGeometry(new a.AdjustValueList()) { Preset = a.ShapeTypeValues.Rectangle }))
-                        ) { Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture" })
-                ) { DistanceFromTop = 0U, DistanceFromBottom = 0U, DistanceFromLeft = 0U, DistanceFromRight = 0U });
-
-            return new Paragraph(new ParagraphProperties(new Justification() { Val = JustificationValues.Center }), new Run(drawing1));
+            Run run1 = new Run();
+            CWordImpl.AddImageToRun(run1, mainDocumentPart1.GetIdOfPart(imagePart1), 0, nWidth, nHeight);
+            return new Paragraph(new ParagraphProperties(new Justification() { Val = JustificationValues.Center }), run1);
         }
 
         // Generates content of themePart1.
