@@ -620,12 +620,12 @@ namespace BridaBex
                                     {
                                         if (trprc is W.TableJustification)
                                         {
-                                            strTrStyle += string.Format("text-align: {0}", ((W.TableJustification)trprc).Val.ToString());
+                                            strTrStyle += string.Format("text-align: {0};", ((W.TableJustification)trprc).Val.ToString());
                                         }
 
                                         if (trprc is W.TableRowHeight)
                                         {
-                                            strTrStyle += string.Format("text-align: {0}", ((W.TableRowHeight)trprc).Val.ToString());
+                                            strTrStyle += string.Format("height:{0}px;", ((W.TableRowHeight)trprc).Val.Value / 15);
                                         }
                                     });
                                 }
@@ -646,11 +646,12 @@ namespace BridaBex
                                     // TableCellProperties or TableCellWidth throws an exception
                                     // and aborts the whole HTML conversion.
                                     int nTdWidth = int.Parse(tcPr.TableCellWidth.Width) / 15;
-                                    tc.Descendants<W.Paragraph>().ToList().ForEach(tcp =>
+                                    // One opening tag per cell, aligned as its first paragraph.
+                                    tc.Descendants<W.Paragraph>().Take(1).ToList().ForEach(tcp =>
                                     {
                                         W.ParagraphProperties ppp = tcp.ParagraphProperties;
                                         string strTdTextAlignment = "left";
-                                        if (ppp.Justification != null)
+                                        if (ppp != null && ppp.Justification != null)
                                         {
                                             strTdTextAlignment = ppp.Justification.Val.ToString();
                                         }
@@ -780,11 +781,12 @@ namespace BridaBex
                         br.Read(oleData, 0, int.Parse(stream.Length.ToString()));
                     }
 
-                    GCHandle.Alloc(oleData, GCHandleType.Pinned);
+                    GCHandle hOleData = GCHandle.Alloc(oleData, GCHandleType.Pinned);
                     IntPtr pContent = Marshal.AllocHGlobal(oleData.Length);
                     Marshal.Copy(oleData, 0, pContent, Marshal.SizeOf(typeof(EQNOLEFILEHDR)));
                     EQNOLEFILEHDR fileHeader = (EQNOLEFILEHDR)Marshal.PtrToStructure(pContent, typeof(EQNOLEFILEHDR));
                     Marshal.FreeHGlobal(pContent);
+                    hOleData.Free();
                 }
             }
         }
@@ -850,6 +852,7 @@ namespace BridaBex
             catch (Exception ex)
             {
                 this._log.Write("合并内容封底文件失败：" + ex.Message);
+                throw;
             }
             if (File.Exists(strOutFile))
             {
@@ -887,6 +890,7 @@ namespace BridaBex
             catch (Exception ex)
             {
                 this._log.Write("合并Final文件失败：" + ex.Message);
+                throw;
             }
             if (File.Exists(outPath))
             {
@@ -1299,6 +1303,7 @@ namespace BridaBex
                         wmfStream.Close();
                         System.Drawing.Image pImgWmf = System.Drawing.Image.FromFile(strMrImg[i]);
                         InsertImage(me[i], mp.GetIdOfPart(ipImg), nMathImgCount, pImgWmf.Width, pImgWmf.Height);
+                        pImgWmf.Dispose();
 
                         me[i].RemoveAllChildren();
                         // The picture is inserted before the math element, and only then is the
@@ -2256,7 +2261,7 @@ namespace BridaBex
                         strTemp2 = strTemp2.Replace(@"&lt;", "<");
                         strTemp2 = strTemp2.Replace(@"&gt;", ">");
                         strTemp2 = strTemp2.Replace(@"π", @"\pi");
-                        strTemp1 += strTemp2;
+                        strTemp1 += Uri.EscapeDataString(strTemp2);
                         string strNewTag = string.Format("<img src=\"{0}\" style=\"display: inline-block; vertical-align: middle;line-height:150%;\" />", DownloadImage(strTemp1, nMathIdx++, tempDir));
                         line = line.Replace(match.Value, strNewTag);
                     }

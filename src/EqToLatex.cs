@@ -19,7 +19,7 @@ namespace BridaBex
             // Each match is a field command plus its opening parenthesis; bracketed parts such as
             // [(\\al|\\ac)] are character classes, so they match any run of those characters, not
             // the listed words.
-            Regex eqCode = new Regex(@"(?<cmd>(\\b\\lc\\(?<lc>[(\()(\{)(\[)(\|)(\s)])\\rc\\(?<rc>[(\})(\))(\])(\|)(\s)]))|(\\a[(\\al|\\ac|\\ar)(\\co\d+)(\\vs\d+)(\\hs\d+)]+?)|(\\d[(\\fo\d+|\\ba\d+)(\\li)]+?)|(\\i[(\\pr)(\\in)(\\fc\d+)(\\vc\d+)]+?)|(\\l)|(\\o[(\\al)]*?)|(\\r)|(\\s[(\\ai\d+)(\\di\d+)(\\up\d+)(\\don\d+)]+?)|(\\x[(\\ri)(\\to)(\\bo)]+?)|(\\f))\(");
+            Regex eqCode = new Regex(@"(?<cmd>(\\b\\lc\\(?<lc>[(\()(\{)(\[)(\|)(\s)])\\rc\\(?<rc>[(\})(\))(\])(\|)(\s)]))|(\\a[(\\al|\\ac|\\ar)(\\co\d+)(\\vs\d+)(\\hs\d+)\s]*?)|(\\d[(\\fo\d+|\\ba\d+)(\\li)]+?)|(\\i[(\\pr)(\\in)(\\fc\d+)(\\vc\d+)\s]*?)|(\\l)|(\\o[(\\al)]*?)|(\\r)|(\\s[(\\ai\d+)(\\di\d+)(\\up\d+)(\\don\d+)]+?)|(\\x[(\\ri)(\\to)(\\bo)\s]*?)|(\\f))\(");
             MatchCollection mc = eqCode.Matches(str);
             Stack cmdStack = new Stack();
             // Matches arrive left to right, so popping the stack handles the last command first,
@@ -113,10 +113,17 @@ namespace BridaBex
                         {
                             subContStr = @"\left [";
                         }
+                        else if(lcStr.Equals("|"))
+                        {
+                            subContStr = @"\left |";
+                        }
+                        else if(lcStr.Equals(" "))
+                        {
+                            subContStr = @"\left .";
+                        }
                         else
                         {
-                            // Other left delimiters, such as { or |, get a backslash, giving \left
-                            // \{.
+                            // Other left delimiters, such as {, get a backslash, giving \left \{.
                             subContStr = @"\left \" + lcStr;
                         }
                         subContStr += cmdContStr;
@@ -133,6 +140,10 @@ namespace BridaBex
                         else if (rcStr.Equals("]"))
                         {
                             subContStr += @"\right ]";
+                        }
+                        else if (rcStr.Equals("|"))
+                        {
+                            subContStr += @"\right |";
                         }
                         else
                         {
@@ -198,14 +209,13 @@ namespace BridaBex
         public static string ParseToLatex(string strEq)
         {
             string strResult = "";
-            // Splits on every "eq", including one inside the formula text.
-            string[] arrStr = strEq.Split(new string[]{ "eq" }, StringSplitOptions.RemoveEmptyEntries);
+            // Splits on the keyword "eq" that opens each formula, not on the letters inside one.
+            string[] arrStr = Regex.Split(strEq.Trim(), @"\beq\s*(?=\\)").Where(s => s.Length > 0).ToArray();
 
             foreach(string str in arrStr)
             {
                 //开始转换解析公式
-                strResult = ParseEq(str.Trim());
-                strResult = "$" + strResult + "$";
+                strResult += "$" + ParseEq(str.Trim()) + "$";
             }
             return strResult;
         }

@@ -28,8 +28,9 @@ namespace BridaBex
             foreach (Match m in mc)
             {
                 strTemp = "";
-                // Contains tests are checked in order, so a command holding several of these
-                // letters takes the first branch that fits.
+                // Tests are checked in order, so a command holding several of these letters
+                // takes the first branch that fits; \r is tested at the start only, since every
+                // \b command holds \rc.
                 if (m.Groups["cmd"].Value.Contains(@"\f"))
                 {
                     #region \f
@@ -60,7 +61,7 @@ namespace BridaBex
                     }
                     #endregion //\o
                 }
-                else if (m.Groups["cmd"].Value.Contains(@"\r"))
+                else if (m.Groups["cmd"].Value.StartsWith(@"\r"))
                 {
                     #region \r
                     string[] arrStr = m.Groups["con"].Value.Split(new string[] { ",", }, StringSplitOptions.RemoveEmptyEntries);
@@ -130,12 +131,7 @@ namespace BridaBex
                         strTemp = @"\left \";
                     }
                     strTemp += dataFilterEnd;
-                    // Works on the whole strEq, not just the match, so strTemp then holds the full
-                    // text with the command prefix replaced.
-                    strTemp = strEq.Replace(m.Value + "(", strTemp);
-                    // Drops the last character of the whole text, expected to be the closing
-                    // parenthesis.
-                    strTemp = strTemp.Substring(0, strTemp.Length - 1);
+                    strTemp += m.Groups["con"].Value;
                     if (dataFilterEnd1.Equals(" "))
                     {
                         strTemp += @"\right .";
@@ -168,7 +164,7 @@ namespace BridaBex
         {
             // Same pattern as the LaTeX version except \o needs at least one class character after
             // it (+? rather than *?).
-            Regex eqCode = new Regex(@"(?<cmd>(\\b\\lc\\(?<lc>[(\()(\{)(\[)(\|)(\s)])\\rc\\(?<rc>[(\})(\))(\])(\|)(\s)]))|(\\a[(\\al|\\ac|\\ar)(\\co\d+)(\\vs\d+)(\\hs\d+)]+?)|(\\d[(\\fo\d+|\\ba\d+)(\\li)]+?)|(\\i[(\\pr)(\\in)(\\fc\d+)(\\vc\d+)]+?)|(\\l)|(\\o[(\\al)]+?)|(\\r)|(\\s[(\\ai\d+)(\\di\d+)(\\up\d+)(\\don\d+)]+?)|(\\x[(\\ri)(\\to)(\\bo)]+?)|(\\f))\(");
+            Regex eqCode = new Regex(@"(?<cmd>(\\b\\lc\\(?<lc>[(\()(\{)(\[)(\|)(\s)])\\rc\\(?<rc>[(\})(\))(\])(\|)(\s)]))|(\\a[(\\al|\\ac|\\ar)(\\co\d+)(\\vs\d+)(\\hs\d+)\s]*?)|(\\d[(\\fo\d+|\\ba\d+)(\\li)]+?)|(\\i[(\\pr)(\\in)(\\fc\d+)(\\vc\d+)\s]*?)|(\\l)|(\\o[(\\al)]+?)|(\\r)|(\\s[(\\ai\d+)(\\di\d+)(\\up\d+)(\\don\d+)]+?)|(\\x[(\\ri)(\\to)(\\bo)\s]*?)|(\\f))\(");
             MatchCollection mc = eqCode.Matches(str);
             Stack cmdStack = new Stack();
             foreach (Match cmd in mc)//所有的公式命令压入到栈中
@@ -253,6 +249,14 @@ namespace BridaBex
                         {
                             subContStr = @"\left [";
                         }
+                        else if(lcStr.Equals("|"))
+                        {
+                            subContStr = @"\left |";
+                        }
+                        else if(lcStr.Equals(" "))
+                        {
+                            subContStr = @"\left .";
+                        }
                         else
                         {
                             subContStr = @"\left \" + lcStr;
@@ -269,6 +273,10 @@ namespace BridaBex
                         else if(rcStr.Equals("]"))
                         {
                             subContStr += @"\right ]";
+                        }
+                        else if(rcStr.Equals("|"))
+                        {
+                            subContStr += @"\right |";
                         }
                         else
                         {
@@ -334,15 +342,14 @@ namespace BridaBex
         /// <returns></returns>
         public static string ParseToLatex(string strEq)
         {
-            // Only the last "eq" piece survives the loop; empty input returns "".
+            // Each formula opened by the keyword "eq" is converted in turn; empty input returns "".
             string strResult = "";
-            string[] arrStr = strEq.Split(new string[]{ "eq" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] arrStr = Regex.Split(strEq.Trim(), @"\beq\s*(?=\\)").Where(s => s.Length > 0).ToArray();
 
             foreach(string str in arrStr)
             {
                 //开始转换解析公式
-                strResult = ParseEq(str.Trim());
-                strResult = "$" + strResult + "$";
+                strResult += "$" + ParseEq(str.Trim()) + "$";
             }
             return strResult;
         }
@@ -355,13 +362,12 @@ namespace BridaBex
         public static string ParseToMathML(string strEq)
         {
             string strResult = "";
-            string[] arrStr = strEq.Split(new string[] { "eq" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] arrStr = Regex.Split(strEq.Trim(), @"\beq\s*(?=\\)").Where(s => s.Length > 0).ToArray();
 
             foreach (string str in arrStr)
             {
                 //开始转换解析公式
-                strResult = ParseEq(str.Trim());
-                strResult = "$" + strResult + "$";
+                strResult += "$" + ParseEq(str.Trim()) + "$";
             }
             return strResult;
         }

@@ -15,7 +15,10 @@ namespace BridaBex
                     // AddPart links the source part into the target package and returns the part
                     // there; the stream is then fed again so the target holds the bytes.
                     ImagePart newImagePart = newDoc.MainDocumentPart.AddPart(imagePart);
-                    newImagePart.FeedData(imagePart.GetStream());
+                    using (System.IO.Stream stream = imagePart.GetStream())
+                    {
+                        newImagePart.FeedData(stream);
+                    }
                     // Returns the relationship id in the target document, which can differ from
                     // relId.
                     return newDoc.MainDocumentPart.GetIdOfPart(newImagePart);

@@ -7,6 +7,7 @@ using D = DocumentFormat.OpenXml.Drawing;
 using DC = DocumentFormat.OpenXml.Drawing.Charts;
 using DDW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using DocumentFormat.OpenXml.Wordprocessing;
+using Vml = DocumentFormat.OpenXml.Vml;
 
 namespace BridaBex
 {
@@ -37,7 +38,8 @@ namespace BridaBex
                 wdSrc.Close();
             }
 
-            using (WordprocessingDocument wdDest = WordprocessingDocument.Open(strOut, true))
+            // The content is opened again so that its pictures can be copied into the output.
+            using (WordprocessingDocument wdDest = WordprocessingDocument.Open(strOut, true), wdSrc = WordprocessingDocument.Open(strContent, false))
             {
                 Body docBody = wdDest.MainDocumentPart.Document.Body;
                 foreach (Paragraph paragraph in docBody.Descendants<Paragraph>())
@@ -53,8 +55,18 @@ namespace BridaBex
                                 foreach (OpenXmlElement cloneElement in lstSrcChild)//复制模板修改后的文档
                                 {
                                     // Content goes before the placeholder paragraph, so the order
-                                    // of the source elements is kept.
-                                    docBody.InsertBefore(cloneElement.CloneNode(true), paragraph);
+                                    // of the source elements is kept. Each picture is copied and
+                                    // the clone relinked to its id in the output.
+                                    OpenXmlElement newElement = cloneElement.CloneNode(true);
+                                    foreach (D.Blip blip in newElement.Descendants<D.Blip>())
+                                    {
+                                        blip.Embed = wdDest.CopyImage(blip.Embed, wdSrc);
+                                    }
+                                    foreach (Vml.ImageData imageData in newElement.Descendants<Vml.ImageData>())
+                                    {
+                                        imageData.RelationshipId = wdDest.CopyImage(imageData.RelationshipId, wdSrc);
+                                    }
+                                    paragraph.InsertBeforeSelf(newElement);
                                 }
                                 //复制模板后增加分页符
                                 Paragraph p = new Paragraph(new Run(
@@ -62,9 +74,9 @@ namespace BridaBex
                                                                 new Text("")));
                                 // Placed after the placeholder paragraph, so the page break
                                 // follows the inserted content.
-                                docBody.InsertAfter(p.CloneNode(true), paragraph);//分页符放在后面
+                                paragraph.InsertAfterSelf(p.CloneNode(true));//分页符放在后面
 
-                                text.Text = "";
+                                text.Text = text.Text.Replace("{{Content}}", "");
                                 // Only ends the Text loop; other runs and paragraphs are still
                                 // searched, so each placeholder gets its own copy.
                                 break;

@@ -12,7 +12,8 @@ namespace BridaBex.Tests
         public void TemplatePutsContentAtThePlaceholder()
         {
             string strDir = Files.NewDir();
-            Files.Docx(strDir + "content.docx", Files.Paragraphs("甲", "乙"));
+            byte[] png = Files.Png(4, 3, System.Drawing.Color.Red);
+            Files.Docx(strDir + "content.docx", Files.Paragraphs("甲", "乙") + "<w:p>" + Files.Picture("rIdPng") + "</w:p>", ("rIdPng", "image/png", png));
 
             new GenerateDocx().Execute(strDir + "content.docx", strDir + "out.docx");
 
@@ -21,8 +22,10 @@ namespace BridaBex.Tests
                 var paras = doc.MainDocumentPart.Document.Body.Elements<Paragraph>().ToList();
                 int nContent = paras.FindIndex(p => p.InnerText == "甲");
                 Assert.Equal("乙", paras[nContent + 1].InnerText);
-                Assert.Equal("", paras[nContent + 2].InnerText);
-                Assert.Equal(BreakValues.Page, paras[nContent + 3].Descendants<Break>().Single().Type.Value);
+                string strEmbed = paras[nContent + 2].Descendants<DocumentFormat.OpenXml.Drawing.Blip>().Single().Embed;
+                Assert.Equal(png, Files.Bytes(doc.MainDocumentPart.GetPartById(strEmbed)));
+                Assert.Equal("", paras[nContent + 3].InnerText);
+                Assert.Equal(BreakValues.Page, paras[nContent + 4].Descendants<Break>().Single().Type.Value);
                 Assert.DoesNotContain("{{Content}}", doc.MainDocumentPart.Document.Body.InnerText);
                 Assert.Equal("Normal.dotm", doc.ExtendedFilePropertiesPart.Properties.Template.Text);
             }
@@ -35,7 +38,7 @@ namespace BridaBex.Tests
             byte[] png = Files.Png(4, 3, System.Drawing.Color.Red);
             string strBody = "<w:p><w:pPr><w:jc w:val='center'/></w:pPr><w:r><w:rPr><w:b/><w:color w:val='FF0000'/><w:sz w:val='24'/></w:rPr><w:t>Red</w:t></w:r>"
                 + Files.Picture("rIdPng", 914400, 457200) + Files.OleEquation("Equation.DSMT4", "rIdWmf") + "</w:p>"
-                + "<w:tbl><w:tr><w:tc><w:tcPr><w:tcW w:w='1500' w:type='dxa'/></w:tcPr><w:p><w:pPr><w:jc w:val='left'/></w:pPr><w:r><w:t>Cell</w:t></w:r></w:p></w:tc></w:tr></w:tbl>";
+                + "<w:tbl><w:tr><w:tc><w:tcPr><w:tcW w:w='1500' w:type='dxa'/></w:tcPr><w:p><w:pPr><w:jc w:val='left'/></w:pPr><w:r><w:t>Cell</w:t></w:r></w:p><w:p><w:r><w:t>Two</w:t></w:r></w:p></w:tc></w:tr></w:tbl>";
             Files.Docx(strDir + "in.docx", strBody, ("rIdPng", "image/png", png), ("rIdWmf", "image/x-wmf", new byte[] { 0xD7, 0xCD, 0xC6, 0x9A, 0, 0 }));
 
             Assert.Equal(0, new CWordImpl(Files.Log(strDir)).ParseDocxFile(strDir + "in.docx", strDir.TrimEnd('/')));
@@ -45,7 +48,7 @@ namespace BridaBex.Tests
             Assert.Contains("<span style='color:#FF0000;font-weight:bold;font-size:12pt;'>Red</span>", strHtml);
             Assert.Contains("image_1001.png' style='display: inline-block; vertical-align: middle;' width='96' height='48'/>", strHtml);
             Assert.Equal(png, File.ReadAllBytes(strDir + "docx/temp/image_1001.png"));
-            Assert.Contains("<tr><td style='text-align:left;width:100px;'>Cell</td></tr></table>", strHtml);
+            Assert.Contains("<tr><td style='text-align:left;width:100px;'>CellTwo</td></tr></table>", strHtml);
             Assert.Contains("转换公式对象失败", Files.ReadLog(strDir));
         }
 
@@ -92,6 +95,9 @@ namespace BridaBex.Tests
             Assert.Equal("$\\begin{array}{}a\\\\b\\end{array}$", EqToLatex.ParseToLatex("eq \\a\\al(a,b)"));
             Assert.Equal("$^{x}_{y}$", EqToLatex.ParseToLatex("eq \\o(x,y)"));
             Assert.Equal("$_{AB}^{→}$", EqToLatex.ParseToLatex("eq \\o(AB,→)"));
+            Assert.Equal("$\\left |x\\right |$$\\left .y\\right \\}$", EqToLatex.ParseToLatex(" eq \\b\\lc\\|\\rc\\|(x) eq \\b\\lc\\ \\rc\\}(y)"));
+            Assert.Equal("$\\begin{array}{}a\\\\b\\end{array}$", EqToLatex.ParseToLatex("eq \\a(a,b)"));
+            Assert.Equal("$\\frac{1}{2}$$\\left |x\\right |$", EqToMathML.ParseToLatex("eq \\f(1,2) eq \\b\\lc\\|\\rc\\|(x)"));
         }
     }
 }

@@ -97,11 +97,11 @@ namespace BridaBex.Tests
         public void FormulaReachesTheRendererIntact()
         {
             string strDir = Files.NewDir();
-            File.WriteAllText(strDir + "page.html", "<p>\\(\\frac{a}{b}+α, o\\)</p>");
+            File.WriteAllText(strDir + "page.html", "<p>\\(\\frac{a}{b}+α, o\\#\\)</p>");
 
             new CWordImpl(Files.Log(strDir)).CreateDocxFromHtml(strDir + "page.html", strDir);
 
-            string strExpected = "\\dpi{100}\\(\\frac{a}{b} +  \\alpha , o\\)";
+            string strExpected = "\\dpi{100}\\(\\frac{a}{b} +  \\alpha , o\\#\\)";
             Assert.Contains(strExpected, renderer.WaitFor(l => l.Contains(strExpected)));
         }
     }

@@ -80,6 +80,12 @@ namespace BridaBex.Tests
             data["qrcode"] = strDir + "missing.png";
             Assert.Equal(2, new CWordImpl(Files.Log(strDir)).DownloadDocx(Files.Json(data)));
             Assert.Contains("封底生成失败", Files.ReadLog(strDir));
+
+            // content that cannot be merged fails the job rather than leaving it out
+            File.WriteAllText(data["workdir"] + "docx/temp/content.docx", "not a docx");
+            data["qrcode"] = "";
+            Assert.Equal(3, new CWordImpl(Files.Log(strDir)).DownloadDocx(Files.Json(data)));
+            Assert.Contains("合成docx下载文件失败", Files.ReadLog(strDir));
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 // Stand-in for the LaTeX renderer that CWordImpl.CreateDocxFromHtml calls over HTTP (a web
 // service that no one can reach from here). It listens on 127.0.0.1 at the port given as its
 // argument, answers each GET with a PNG that draws the formula text it was sent (the query,
-// URL-decoded), and writes that text as one line to standard output.
+// URL-decoded as web servers do, "+" as a space), and writes that text as one line to standard
+// output.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -24,7 +25,7 @@ namespace LatexRenderer
                 HttpListenerContext context = listener.GetContext();
                 string strUrl = context.Request.RawUrl;
                 int nQuery = strUrl.IndexOf('?');
-                string strFormula = nQuery < 0 ? "" : Uri.UnescapeDataString(strUrl.Substring(nQuery + 1));
+                string strFormula = nQuery < 0 ? "" : WebUtility.UrlDecode(strUrl.Substring(nQuery + 1));
                 Console.Out.WriteLine(strFormula);
                 byte[] png = Render(strFormula);
                 context.Response.ContentType = "image/png";
