@@ -127,10 +127,7 @@ namespace BridaBex
                                                 return;
                                             }
                                         }));
-                                        desDoc.MainDocumentPart.Document.Body.Append(new OpenXmlElement[]
-                                        {
-                                            cloneElement
-                                        });
+                                        desDoc.MainDocumentPart.Document.Body.Append(cloneElement);
                                     }
                                     srcDoc.Close();
                                 }
@@ -733,22 +730,14 @@ namespace BridaBex
                     using (WordprocessingDocument wdDoc = WordprocessingDocument.Create(@"E:\devuser\Project\Demo\ralnovex\RalnovexOffice\BridaBex\bin\Release\template.docx", DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
                     {
                         wdDoc.AddMainDocumentPart();
-                        wdDoc.MainDocumentPart.Document = new W.Document(new OpenXmlElement[]
-                            {
-                            new W.Body(new OpenXmlElement[]
-                            {
-                                new W.Paragraph(new OpenXmlElement[]
-                                {
-                                    new W.Run(new OpenXmlElement[]
-                                    {
+                        wdDoc.MainDocumentPart.Document = new W.Document(
+                            new W.Body(
+                                new W.Paragraph(
+                                    new W.Run(
                                         new W.Text
                                         {
                                             Text = "  "
-                                        }
-                                    })
-                                })
-                            })
-                            });
+                                        }))));
                         wdDoc.MainDocumentPart.Document.Save();
                     }
 
@@ -909,176 +898,169 @@ namespace BridaBex
         }
         internal static void AddImageToRun(W.Run run, string relationshipId, int idx, int width = 0, int height = 0)
         {
-            int i;
-            idx = (i = idx + 1);
-            int i2 = i;
-            string name = string.Format("Picture {0}", i2);
-            string text = string.Format("Image{0}.jpg", i2);
-            long num = 0;
-            long num2 = 0;
+            int nPictureId = idx + 1;
+            string name = string.Format("Picture {0}", nPictureId);
+            string strFileName = string.Format("Image{0}.jpg", nPictureId);
+            long nCx = 0;
+            long nCy = 0;
             if (width == 0)
             {
-                num = 990000L;
+                nCx = 990000L;
             }
             else
             {
                 // Pixels are converted to EMU at 96 dpi: px / 3.7795 gives mm, /10 gives cm, and
                 // ×360000 gives EMU. For example, 96 px gives about 914400 EMU, which is one inch.
                 // A width of 0 falls back to the fixed default instead.
-                num = (long)((double)width / 3.7795275590551185 / 10.0 * 360000.0);
+                nCx = (long)(width / 3.7795275590551185 / 10.0 * 360000.0);
             }
             if (height == 0)
             {
-                num2 = 792000L;
+                nCy = 792000L;
             }
             else
             {
-                num2 = (long)((double)height / 3.7795275590551185 / 10.0 * 360000.0);
+                nCy = (long)(height / 3.7795275590551185 / 10.0 * 360000.0);
             }
-            W.Drawing drawing = new W.Drawing(new OpenXmlElement[] {
-                    new WP.Inline(new OpenXmlElement[] {
-                    new WP.Extent(){ Cx = num, Cy = num2},
+            W.Drawing drawing = new W.Drawing(
+                new WP.Inline(
+                    new WP.Extent(){ Cx = nCx, Cy = nCy},
                     new WP.EffectExtent(){ LeftEdge = 0L, TopEdge = 0L, RightEdge = 0L,BottomEdge = 0L},
                     new WP.DocProperties(){ Id = 1U,Name = name},
                     new WP.NonVisualGraphicFrameDrawingProperties(// 显示对象的非可视属性
-                    new A.GraphicFrameLocks{// 锁定画布项
-                        NoChangeAspect = true
-                    }),
-                    new A.Graphic(new OpenXmlElement[]{
-                        new A.GraphicData(new OpenXmlElement[]{
-                            new Pic.Picture(new OpenXmlElement[]{
-                            new Pic.NonVisualPictureProperties(new OpenXmlElement[]{
-                                new Pic.NonVisualDrawingProperties(){ Id = 0U, Name = text},
-                                new Pic.NonVisualPictureDrawingProperties()// 图像的非可视属性。 这包括程序可用于更改图像的属性，以及程序用于设置图像用途的属性
-                            }),
-                            new Pic.BlipFill(new OpenXmlElement[]{
-                                new A.Blip(new OpenXmlElement[] {
-                                    new A.BlipExtensionList(// 表示具有备用命名空间的扩展对象
-                                                            new A.BlipExtension()
-                                                        {
-                                                              Uri = "{28A0092B-C50C-407E-A947-70E740481C1C}"
-                                                        }
-                                        )
-                                                                                   }){
-                                    Embed = relationshipId,
-                                    CompressionState = A.BlipCompressionValues.Print
-                                },
-                                new A.Stretch(new A.FillRectangle())
-                            }),
-                            new Pic.ShapeProperties(new OpenXmlElement[]{// 形状属性
-                                new A.Transform2D(new OpenXmlElement[]{
-                                    new A.Offset{ X = 0L, Y = 0L},
-                                    new A.Extents{ Cx = num, Cy = num2}
-                                }),
-                                new A.PresetGeometry(new OpenXmlElement[]{
-                                    new A.AdjustValueList() // 图形调整值列表
-                                }){
-                                    Preset = A.ShapeTypeValues.Rectangle
-                                }
-                            })
-                            })
-                        })
-                        {
-                            Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture"// 复杂图形绘制对象
-                        }
-                    })
-                })
-                    {
-                        DistanceFromTop = 0U,
-                        DistanceFromBottom = 0U,
-                        DistanceFromLeft = 0U,
-                        DistanceFromRight = 0U,
-                        EditId = "50D07946"
-                    }
-            });
-            run.Append(new OpenXmlElement[]
-            {
-                    drawing
-            });
-        }
-        protected static void InsertImage(OpenXmlElement oxe, string relationshipId, int idx, int width = 0, int height = 0)
-        {
-            int i;
-            idx = (i = idx + 1);
-            int i2 = i;
-            string name = string.Format("Picture {0}", i2);
-            string text = string.Format("Image{0}.jpg", i2);
-            long num = 0;
-            long num2 = 0;
-            if (width == 0)
-            {
-                num = 990000L;
-            }
-            else
-            {
-                // Uses the same px-to-EMU conversion as AddImageToRun, where 96 px is about 914400
-                // EMU.
-                num = (long)((double)width / 3.7795275590551185 / 10.0 * 360000.0);
-            }
-            if (height == 0)
-            {
-                num2 = 792000L;
-            }
-            else
-            {
-                num2 = (long)((double)height / 3.7795275590551185 / 10.0 * 360000.0);
-            }
-            W.Drawing drawing = new W.Drawing(new OpenXmlElement[] {
-                    new WP.Inline(new OpenXmlElement[] {
-                    new WP.Extent(){ Cx = num, Cy = num2},
-                    new WP.EffectExtent(){ LeftEdge = 0L, TopEdge = 0L, RightEdge = 0L,BottomEdge = 0L},
-                    new WP.DocProperties(){ Id = 1U,Name = name},
-                    new WP.NonVisualGraphicFrameDrawingProperties(// 显示对象的非可视属性
-                    new A.GraphicFrameLocks{// 锁定画布项
-                        NoChangeAspect = true
-                    }),
-                    new A.Graphic(new OpenXmlElement[]{
-                        new A.GraphicData(new OpenXmlElement[]{
-                            new Pic.Picture(new OpenXmlElement[]{
-                            new Pic.NonVisualPictureProperties(new OpenXmlElement[]{
-                                new Pic.NonVisualDrawingProperties(){ Id = 0U, Name = text},
-                                new Pic.NonVisualPictureDrawingProperties()// 图像的非可视属性。 这包括程序可用于更改图像的属性，以及程序用于设置图像用途的属性
-                            }),
-                            new Pic.BlipFill(new OpenXmlElement[]{
-                                new A.Blip(new OpenXmlElement[] {
-                                    new A.BlipExtensionList(// 表示具有备用命名空间的扩展对象
+                        new A.GraphicFrameLocks{// 锁定画布项
+                            NoChangeAspect = true
+                        }),
+                    new A.Graphic(
+                        new A.GraphicData(
+                            new Pic.Picture(
+                                new Pic.NonVisualPictureProperties(
+                                    new Pic.NonVisualDrawingProperties(){ Id = 0U, Name = strFileName},
+                                    new Pic.NonVisualPictureDrawingProperties()// 图像的非可视属性。 这包括程序可用于更改图像的属性，以及程序用于设置图像用途的属性
+                                ),
+                                new Pic.BlipFill(
+                                    new A.Blip(
+                                        new A.BlipExtensionList(// 表示具有备用命名空间的扩展对象
                                             new A.BlipExtension()
                                             {
                                                 Uri = "{28A0092B-C50C-407E-A947-70E740481C1C}"
                                             }
                                         )
-                                                                           }){
-                                    Embed = relationshipId,
-                                    CompressionState = A.BlipCompressionValues.Print
-                                },
-                                new A.Stretch(new A.FillRectangle())
-                            }),
-                            new Pic.ShapeProperties(new OpenXmlElement[]{// 形状属性
-                                new A.Transform2D(new OpenXmlElement[]{
-                                    new A.Offset{ X = 0L, Y = 0L},
-                                    new A.Extents{ Cx = num, Cy = num2}
-                                }),
-                                new A.PresetGeometry(new OpenXmlElement[]{
-                                    new A.AdjustValueList() // 图形调整值列表
-                                }){
-                                    Preset = A.ShapeTypeValues.Rectangle
-                                }
-                            })
-                            })
-                        })
+                                    ){
+                                        Embed = relationshipId,
+                                        CompressionState = A.BlipCompressionValues.Print
+                                    },
+                                    new A.Stretch(new A.FillRectangle())
+                                ),
+                                new Pic.ShapeProperties(// 形状属性
+                                    new A.Transform2D(
+                                        new A.Offset{ X = 0L, Y = 0L},
+                                        new A.Extents{ Cx = nCx, Cy = nCy}
+                                    ),
+                                    new A.PresetGeometry(
+                                        new A.AdjustValueList() // 图形调整值列表
+                                    ){
+                                        Preset = A.ShapeTypeValues.Rectangle
+                                    }
+                                )
+                            )
+                        )
                         {
                             Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture"// 复杂图形绘制对象
                         }
-                    })
-                })
-                    {
-                        DistanceFromTop = 0U,
-                        DistanceFromBottom = 0U,
-                        DistanceFromLeft = 0U,
-                        DistanceFromRight = 0U,
-                        EditId = "50D07946"
-                    }
-            });
+                    )
+                )
+                {
+                    DistanceFromTop = 0U,
+                    DistanceFromBottom = 0U,
+                    DistanceFromLeft = 0U,
+                    DistanceFromRight = 0U,
+                    EditId = "50D07946"
+                }
+            );
+            run.Append(drawing);
+        }
+        protected static void InsertImage(OpenXmlElement oxe, string relationshipId, int idx, int width = 0, int height = 0)
+        {
+            int nPictureId = idx + 1;
+            string name = string.Format("Picture {0}", nPictureId);
+            string strFileName = string.Format("Image{0}.jpg", nPictureId);
+            long nCx = 0;
+            long nCy = 0;
+            if (width == 0)
+            {
+                nCx = 990000L;
+            }
+            else
+            {
+                // Uses the same px-to-EMU conversion as AddImageToRun, where 96 px is about 914400
+                // EMU.
+                nCx = (long)(width / 3.7795275590551185 / 10.0 * 360000.0);
+            }
+            if (height == 0)
+            {
+                nCy = 792000L;
+            }
+            else
+            {
+                nCy = (long)(height / 3.7795275590551185 / 10.0 * 360000.0);
+            }
+            W.Drawing drawing = new W.Drawing(
+                new WP.Inline(
+                    new WP.Extent(){ Cx = nCx, Cy = nCy},
+                    new WP.EffectExtent(){ LeftEdge = 0L, TopEdge = 0L, RightEdge = 0L,BottomEdge = 0L},
+                    new WP.DocProperties(){ Id = 1U,Name = name},
+                    new WP.NonVisualGraphicFrameDrawingProperties(// 显示对象的非可视属性
+                        new A.GraphicFrameLocks{// 锁定画布项
+                            NoChangeAspect = true
+                        }),
+                    new A.Graphic(
+                        new A.GraphicData(
+                            new Pic.Picture(
+                                new Pic.NonVisualPictureProperties(
+                                    new Pic.NonVisualDrawingProperties(){ Id = 0U, Name = strFileName},
+                                    new Pic.NonVisualPictureDrawingProperties()// 图像的非可视属性。 这包括程序可用于更改图像的属性，以及程序用于设置图像用途的属性
+                                ),
+                                new Pic.BlipFill(
+                                    new A.Blip(
+                                        new A.BlipExtensionList(// 表示具有备用命名空间的扩展对象
+                                            new A.BlipExtension()
+                                            {
+                                                Uri = "{28A0092B-C50C-407E-A947-70E740481C1C}"
+                                            }
+                                        )
+                                    ){
+                                        Embed = relationshipId,
+                                        CompressionState = A.BlipCompressionValues.Print
+                                    },
+                                    new A.Stretch(new A.FillRectangle())
+                                ),
+                                new Pic.ShapeProperties(// 形状属性
+                                    new A.Transform2D(
+                                        new A.Offset{ X = 0L, Y = 0L},
+                                        new A.Extents{ Cx = nCx, Cy = nCy}
+                                    ),
+                                    new A.PresetGeometry(
+                                        new A.AdjustValueList() // 图形调整值列表
+                                    ){
+                                        Preset = A.ShapeTypeValues.Rectangle
+                                    }
+                                )
+                            )
+                        )
+                        {
+                            Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture"// 复杂图形绘制对象
+                        }
+                    )
+                )
+                {
+                    DistanceFromTop = 0U,
+                    DistanceFromBottom = 0U,
+                    DistanceFromLeft = 0U,
+                    DistanceFromRight = 0U,
+                    EditId = "50D07946"
+                }
+            );
             oxe.InsertBeforeSelf(drawing);
         }
         public Bitmap zoomImage(Bitmap bgimage, int newWidth, int newHeight)
@@ -1284,9 +1266,7 @@ namespace BridaBex
                         }
                         else
                         {
-                            mr[i].Append(new OpenXmlElement[]{
-                                new W.Text(strMrTxt[i])
-                            });
+                            mr[i].Append(new W.Text(strMrTxt[i]));
                         }
                     }
 
@@ -1537,7 +1517,7 @@ namespace BridaBex
                                 // The LaTeX run is inserted before the field's runs are removed,
                                 // so the field's position in the paragraph is kept.
                                 W.Run prevSibling = wrs[i][0].PreviousSibling<W.Run>();
-                                W.Run latexRun = new W.Run(new OpenXmlElement[] { new W.Text() { Text = strLatex } });
+                                W.Run latexRun = new W.Run(new W.Text() { Text = strLatex });
                                 if (prevSibling != null)
                                 {
                                     prevSibling.InsertAfterSelf(latexRun);
@@ -1594,9 +1574,7 @@ namespace BridaBex
                             // swaps that marker for the contents of image_1005.txt.
                             int nFineIdx = strMrT_MathML[i].LastIndexOf("\\");
                             string strFileName = strMrT_MathML[i].Substring(nFineIdx);
-                            mr[i].Append(new OpenXmlElement[]{
-                                new W.Text(@"{" + strFileName.Substring(1, strFileName.Length - 5) + "}")
-                            });
+                            mr[i].Append(new W.Text(@"{" + strFileName.Substring(1, strFileName.Length - 5) + "}"));
                         }
                         catch (Exception erMrt)
                         {
@@ -1614,10 +1592,8 @@ namespace BridaBex
                             int nFineIdx = strMrImg[i].LastIndexOf("\\");
                             string strFileName = strMrImg[i].Substring(nFineIdx);
 
-                            me[i].Parent.InsertAfter(new W.Run(new OpenXmlElement[]
-                            {
-                            new W.Text(@"{" + strFileName.Substring(1, strFileName.Length - 5) + "}")
-                            }), me[i]);
+                            me[i].Parent.InsertAfter(new W.Run(
+                                new W.Text(@"{" + strFileName.Substring(1, strFileName.Length - 5) + "}")), me[i]);
 
                             me[i].RemoveAllChildren();
                             me[i].Parent.RemoveChild<OpenXmlElement>(me[i]);
