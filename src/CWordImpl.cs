@@ -104,12 +104,10 @@ namespace BridaBex
                                                 // place.
                                                 string strNewImgId = ExternClass.CopyImage(desDoc, blip.Embed, srcDoc);
                                                 blip.Embed = strNewImgId;
-                                                return;
                                             }
                                             catch (Exception ex)
                                             {
                                                 this._log.Write(string.Format("拷贝图像失败，原因：{0}", ex.Message));
-                                                return;
                                             }
                                         }));
                                         var imageList = cloneElement.Descendants<Vml.ImageData>().ToList();
@@ -119,12 +117,10 @@ namespace BridaBex
                                             {
                                                 string strNewImgId = ExternClass.CopyImage(desDoc, imageData.RelationshipId, srcDoc);
                                                 imageData.RelationshipId = strNewImgId;
-                                                return;
                                             }
                                             catch (Exception e)
                                             {
                                                 this._log.Write(string.Format("拷贝图像失败，原因：{0}", e.Message));
-                                                return;
                                             }
                                         }));
                                         desDoc.MainDocumentPart.Document.Body.Append(cloneElement);
@@ -184,7 +180,6 @@ namespace BridaBex
 
                     _log.Write("开始检测是否含有eq代码.");
                     W.Body body = wordDocument.MainDocumentPart.Document.Body;
-                    List<String> martiansList = new List<String>();
                     foreach (W.Paragraph paragraph in body.Descendants<W.Paragraph>())
                     {
                         foreach (W.Run run in paragraph.Descendants<W.Run>())
@@ -303,7 +298,6 @@ namespace BridaBex
                         {
                             if (childElement is X.OfficeMath)
                             {
-                                X.OfficeMath om = (X.OfficeMath)childElement;
                                 Console.Out.WriteLine(childElement.InnerText);
                                 offceOmmlList.Add(childElement.InnerText);
                             }
@@ -378,7 +372,7 @@ namespace BridaBex
                         if (bce is W.Paragraph)
                         {
                             string strParaStyle = "";
-                            W.ParagraphProperties pp = (W.ParagraphProperties)((W.Paragraph)bce).ParagraphProperties;
+                            W.ParagraphProperties pp = ((W.Paragraph)bce).ParagraphProperties;
                             if (!object.Equals(pp, null))
                             {
                                 if (!object.Equals(pp.Justification, null))
@@ -424,7 +418,7 @@ namespace BridaBex
                                     }
                                     if (!object.Equals(rPr.RunFonts, null))
                                     {
-                                        W.RunFonts rf = (W.RunFonts)rPr.RunFonts;
+                                        W.RunFonts rf = rPr.RunFonts;
                                         if (rf.EastAsia != null)
                                         {
                                             strRunStyle += string.Format("font-family:'{0}';", rPr.RunFonts.EastAsia.Value);
@@ -476,17 +470,15 @@ namespace BridaBex
                                                 DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent piceEx = iDrawingObj.Extent;
 
                                                 strRunHtml += string.Format("<img src='{0}' style='display: inline-block; vertical-align: middle;' width='{1}' height='{2}'/>", strFileName,
-                                                                    ImageExtent.EMU_TO_PX((decimal)piceEx.Cx.Value).ToString("0."),
-                                                                    ImageExtent.EMU_TO_PX((decimal)piceEx.Cy.Value).ToString("0."));
+                                                                    ImageExtent.EMU_TO_PX(piceEx.Cx.Value).ToString("0."),
+                                                                    ImageExtent.EMU_TO_PX(piceEx.Cy.Value).ToString("0."));
 
-                                                Uri fileUrl = part.Uri;
-                                                String strUri = ((System.Uri)fileUrl).ToString();
+                                                String strUri = part.Uri.ToString();
                                                 Console.Out.Write(" 图片: " + strUri);
                                             }
                                             catch (Exception ex)
                                             {
                                                 this._log.Write(string.Format("拷贝图像失败，原因：{0}", ex.Message));
-                                                return;
                                             }
                                         });
                                     }
@@ -495,7 +487,7 @@ namespace BridaBex
                                         var embeddedObjList = rc.Descendants<Vml.Office.OleObject>().ToList();
                                         embeddedObjList.ForEach(delegate (Vml.Office.OleObject oo)
                                         {
-                                            if (((DocumentFormat.OpenXml.StringValue)oo.ProgId).ToString().Equals("Equation.DSMT4"))
+                                            if (oo.ProgId.ToString().Equals("Equation.DSMT4"))
                                             {
                                                 var imageList = rc.Descendants<Vml.ImageData>().ToList();
                                                 imageList.ForEach(delegate (Vml.ImageData img)
@@ -580,10 +572,10 @@ namespace BridaBex
                             uint nRightBorderSize = 0;
                             bce.Descendants<W.TableBorders>().ToList().ForEach(tbs =>
                             {
-                                strTopBorderColor = WebUtility.HtmlEncode((string)tbs.TopBorder.Color);
-                                strBottomBorderColor = WebUtility.HtmlEncode((string)tbs.BottomBorder.Color);
-                                strLeftBorderColor = WebUtility.HtmlEncode((string)tbs.LeftBorder.Color);
-                                strRightBorderColor = WebUtility.HtmlEncode((string)tbs.RightBorder.Color);
+                                strTopBorderColor = WebUtility.HtmlEncode(tbs.TopBorder.Color);
+                                strBottomBorderColor = WebUtility.HtmlEncode(tbs.BottomBorder.Color);
+                                strLeftBorderColor = WebUtility.HtmlEncode(tbs.LeftBorder.Color);
+                                strRightBorderColor = WebUtility.HtmlEncode(tbs.RightBorder.Color);
                                 nTopBorderSize = 1;
                                 nBottomBorderSize = 1;
                                 nLeftBorderSize = 1;
@@ -598,7 +590,7 @@ namespace BridaBex
                             {
                                 string strTrStyle = "";
                                 string strTrBorder = "";
-                                W.TablePropertyExceptions tPe = (W.TablePropertyExceptions)tr.TablePropertyExceptions;
+                                W.TablePropertyExceptions tPe = tr.TablePropertyExceptions;
                                 if (tPe != null)
                                 {
                                     if (tPe.TableBorders != null)
@@ -610,7 +602,7 @@ namespace BridaBex
                                         , 1, tPe.TableBorders.RightBorder.Color.ToString() == "auto" ? "000000" : tPe.TableBorders.RightBorder.Color.ToString()));
                                     }
                                 }
-                                W.TableRowProperties trp = (W.TableRowProperties)tr.TableRowProperties;
+                                W.TableRowProperties trp = tr.TableRowProperties;
                                 if (trp != null)
                                 {
                                     trp.ChildElements.ToList().ForEach(trprc =>
@@ -1384,12 +1376,12 @@ namespace BridaBex
                                         // replaced by a single LaTeX run.
                                         if (fc.FieldCharType == W.FieldCharValues.Begin)
                                         {
-                                            runList.Add((W.Run)oxe);
+                                            runList.Add(wrun);
                                             runType = "";
                                         }
                                         else if (fc.FieldCharType == W.FieldCharValues.End)
                                         {
-                                            runList.Add((W.Run)oxe);
+                                            runList.Add(wrun);
                                             wrs.Add(runList);
                                             wrsType.Add(runType);
                                             runList = new List<W.Run>();
@@ -1399,7 +1391,7 @@ namespace BridaBex
                                     {
                                         W.FieldCode fCode = (W.FieldCode)oxr; //域代码
                                         runType += fCode.Text;
-                                        runList.Add((W.Run)oxe);
+                                        runList.Add(wrun);
                                     }
                                     else if (oxr is W.EmbeddedObject)
                                     {
@@ -1513,7 +1505,6 @@ namespace BridaBex
                             {
                                 string strLatex = EqToLatex.ParseToLatex(wrsType[i]);
 
-                                int n = wrs[i].Count;
                                 // The LaTeX run is inserted before the field's runs are removed,
                                 // so the field's position in the paragraph is kept.
                                 W.Run prevSibling = wrs[i][0].PreviousSibling<W.Run>();
