@@ -467,11 +467,11 @@ namespace BridaBex
 
                                                 DocumentFormat.OpenXml.Drawing.Wordprocessing.Inline iDrawingObj = ((DocumentFormat.OpenXml.Wordprocessing.Drawing)rc).Inline;
 
-                                                DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent piceEx = iDrawingObj.Extent;
+                                                DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent picExtent = iDrawingObj.Extent;
 
                                                 strRunHtml += string.Format("<img src='{0}' style='display: inline-block; vertical-align: middle;' width='{1}' height='{2}'/>", strFileName,
-                                                                    ImageExtent.EMU_TO_PX(piceEx.Cx.Value).ToString("0."),
-                                                                    ImageExtent.EMU_TO_PX(piceEx.Cy.Value).ToString("0."));
+                                                                    ImageExtent.EMU_TO_PX(picExtent.Cx.Value).ToString("0."),
+                                                                    ImageExtent.EMU_TO_PX(picExtent.Cy.Value).ToString("0."));
 
                                                 String strUri = part.Uri.ToString();
                                                 Console.Out.Write(" 图片: " + strUri);
@@ -689,7 +689,7 @@ namespace BridaBex
 
             return "";
         }
-        private Stream ConvertToMatchMl(XmlDocument xmlDocument, XmlWriterSettings settings)
+        private Stream ConvertToMathML(XmlDocument xmlDocument, XmlWriterSettings settings)
         {
             MemoryStream msOutPut = new MemoryStream();
 
@@ -709,8 +709,8 @@ namespace BridaBex
                     settings.ConformanceLevel = ConformanceLevel.Fragment;
                     settings.OmitXmlDeclaration = true;
 
-                    XmlWriter ing = XmlWriter.Create(memoryStream, settings);
-                    xslt.Transform(reader, ing);
+                    XmlWriter xw = XmlWriter.Create(memoryStream, settings);
+                    xslt.Transform(reader, xw);
 
                     memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                     StreamReader sr = new StreamReader(memoryStream, System.Text.Encoding.UTF8);
@@ -2112,7 +2112,7 @@ namespace BridaBex
 
                 //由于Html公式格式这是探测不出来，需要进行替换修复为latex格式
                 using (var chunkStream = chunk.GetStream(FileMode.Create, FileAccess.Write))
-                using (var stringReader = new StreamWriter(chunkStream))
+                using (var streamWriter = new StreamWriter(chunkStream))
                 {
                     string line = File.ReadAllText(htmlFile, Encoding.UTF8);
                     line = line.Replace("images/star.png", tempDir + "images/star.png");
@@ -2124,116 +2124,116 @@ namespace BridaBex
                     {
                         Console.WriteLine(match.Value);
 
-                        string strTemp1 = MtInstallForm.McParamConfig.CfgAccessor.GetLatexRendererUrl() + @"\dpi{100}";
-                        string strTemp2 = match.Value;
-                        strTemp2 = strTemp2.Replace(@"&#39;", @"'");
-                        strTemp2 = strTemp2.Replace(@"▲", @"\blacktriangle");
-                        strTemp2 = strTemp2.Replace(@"⊥", @" \bot ");
-                        strTemp2 = strTemp2.Replace(@"□", @" \Box ");
-                        strTemp2 = strTemp2.Replace(@"∠", @" \angle ");
-                        strTemp2 = strTemp2.Replace(@"α", @" \alpha ");
-                        strTemp2 = strTemp2.Replace(@"θ", @" \theta ");
-                        strTemp2 = strTemp2.Replace(@"ο", @" o ");
-                        strTemp2 = strTemp2.Replace(@"υ", @" \upsilon ");
-                        strTemp2 = strTemp2.Replace(@"β", @" \beta ");
-                        strTemp2 = strTemp2.Replace(@"ϑ", @" \vartheta ");
-                        strTemp2 = strTemp2.Replace(@"π", @" \pi ");
-                        strTemp2 = strTemp2.Replace(@"ϕ", @" \phi ");
-                        strTemp2 = strTemp2.Replace(@"γ", @" \gamma ");
-                        strTemp2 = strTemp2.Replace(@"ι", @" \iota ");
-                        strTemp2 = strTemp2.Replace(@"ϖ", @" \varpi ");
-                        strTemp2 = strTemp2.Replace(@"φ", @" \varphi ");
-                        strTemp2 = strTemp2.Replace(@"δ", @" \delta ");
-                        strTemp2 = strTemp2.Replace(@"κ", @" \kappa ");
-                        strTemp2 = strTemp2.Replace(@"ρ", @" \rho ");
-                        strTemp2 = strTemp2.Replace(@"χ", @" \chi ");
-                        strTemp2 = strTemp2.Replace(@"ϵ", @" \epsilon ");
-                        strTemp2 = strTemp2.Replace(@"λ", @" \lambda ");
-                        strTemp2 = strTemp2.Replace(@"ϱ", @" \varrho ");
-                        strTemp2 = strTemp2.Replace(@"ε", @" \varepsilon ");
-                        strTemp2 = strTemp2.Replace(@"µ", @" \mu ");
-                        strTemp2 = strTemp2.Replace(@"σ", @" \sigma ");
-                        strTemp2 = strTemp2.Replace(@"ω", @" \omega ");
-                        strTemp2 = strTemp2.Replace(@"ζ", @" \zeta ");
-                        strTemp2 = strTemp2.Replace(@"ν", @" \nu ");
-                        strTemp2 = strTemp2.Replace(@"ς", @" \varsigma ");
-                        strTemp2 = strTemp2.Replace(@"η", @" \eta ");
-                        strTemp2 = strTemp2.Replace(@"ξ", @" \xi ");
-                        strTemp2 = strTemp2.Replace(@"τ", @" \tau ");
-                        strTemp2 = strTemp2.Replace(@"Γ", @" \Gamma ");
-                        strTemp2 = strTemp2.Replace(@"Λ", @" \Lambda ");
-                        strTemp2 = strTemp2.Replace(@"Σ", @" \Sigma ");
-                        strTemp2 = strTemp2.Replace(@"Ψ", @" \Psi ");
-                        strTemp2 = strTemp2.Replace(@"∆", @" \Delta ");
-                        strTemp2 = strTemp2.Replace(@"Ξ", @" \Xi ");
-                        strTemp2 = strTemp2.Replace(@"Υ", @" \Upsilon ");
-                        strTemp2 = strTemp2.Replace(@"Ω", @" \Omega ");
-                        strTemp2 = strTemp2.Replace(@"Θ", @" \Theta ");
-                        strTemp2 = strTemp2.Replace(@"Π", @" \Pi ");
-                        strTemp2 = strTemp2.Replace(@"Φ", @" \Phi ");
+                        string strRendererUrl = MtInstallForm.McParamConfig.CfgAccessor.GetLatexRendererUrl() + @"\dpi{100}";
+                        string strFormula = match.Value;
+                        strFormula = strFormula.Replace(@"&#39;", @"'");
+                        strFormula = strFormula.Replace(@"▲", @"\blacktriangle");
+                        strFormula = strFormula.Replace(@"⊥", @" \bot ");
+                        strFormula = strFormula.Replace(@"□", @" \Box ");
+                        strFormula = strFormula.Replace(@"∠", @" \angle ");
+                        strFormula = strFormula.Replace(@"α", @" \alpha ");
+                        strFormula = strFormula.Replace(@"θ", @" \theta ");
+                        strFormula = strFormula.Replace(@"ο", @" o ");
+                        strFormula = strFormula.Replace(@"υ", @" \upsilon ");
+                        strFormula = strFormula.Replace(@"β", @" \beta ");
+                        strFormula = strFormula.Replace(@"ϑ", @" \vartheta ");
+                        strFormula = strFormula.Replace(@"π", @" \pi ");
+                        strFormula = strFormula.Replace(@"ϕ", @" \phi ");
+                        strFormula = strFormula.Replace(@"γ", @" \gamma ");
+                        strFormula = strFormula.Replace(@"ι", @" \iota ");
+                        strFormula = strFormula.Replace(@"ϖ", @" \varpi ");
+                        strFormula = strFormula.Replace(@"φ", @" \varphi ");
+                        strFormula = strFormula.Replace(@"δ", @" \delta ");
+                        strFormula = strFormula.Replace(@"κ", @" \kappa ");
+                        strFormula = strFormula.Replace(@"ρ", @" \rho ");
+                        strFormula = strFormula.Replace(@"χ", @" \chi ");
+                        strFormula = strFormula.Replace(@"ϵ", @" \epsilon ");
+                        strFormula = strFormula.Replace(@"λ", @" \lambda ");
+                        strFormula = strFormula.Replace(@"ϱ", @" \varrho ");
+                        strFormula = strFormula.Replace(@"ε", @" \varepsilon ");
+                        strFormula = strFormula.Replace(@"µ", @" \mu ");
+                        strFormula = strFormula.Replace(@"σ", @" \sigma ");
+                        strFormula = strFormula.Replace(@"ω", @" \omega ");
+                        strFormula = strFormula.Replace(@"ζ", @" \zeta ");
+                        strFormula = strFormula.Replace(@"ν", @" \nu ");
+                        strFormula = strFormula.Replace(@"ς", @" \varsigma ");
+                        strFormula = strFormula.Replace(@"η", @" \eta ");
+                        strFormula = strFormula.Replace(@"ξ", @" \xi ");
+                        strFormula = strFormula.Replace(@"τ", @" \tau ");
+                        strFormula = strFormula.Replace(@"Γ", @" \Gamma ");
+                        strFormula = strFormula.Replace(@"Λ", @" \Lambda ");
+                        strFormula = strFormula.Replace(@"Σ", @" \Sigma ");
+                        strFormula = strFormula.Replace(@"Ψ", @" \Psi ");
+                        strFormula = strFormula.Replace(@"∆", @" \Delta ");
+                        strFormula = strFormula.Replace(@"Ξ", @" \Xi ");
+                        strFormula = strFormula.Replace(@"Υ", @" \Upsilon ");
+                        strFormula = strFormula.Replace(@"Ω", @" \Omega ");
+                        strFormula = strFormula.Replace(@"Θ", @" \Theta ");
+                        strFormula = strFormula.Replace(@"Π", @" \Pi ");
+                        strFormula = strFormula.Replace(@"Φ", @" \Phi ");
                         // These repeat the Greek capitals replaced above, so the earlier
                         // replacements have already consumed them.
-                        strTemp2 = strTemp2.Replace(@"Γ", @" \varGamma ");
-                        strTemp2 = strTemp2.Replace(@"Λ", @" \varLambda ");
-                        strTemp2 = strTemp2.Replace(@"Σ", @" \varSigma ");
-                        strTemp2 = strTemp2.Replace(@"Ψ", @" \varPsi ");
-                        strTemp2 = strTemp2.Replace(@"∆", @" \varDelta ");
-                        strTemp2 = strTemp2.Replace(@"Ξ", @" \varXi ");
-                        strTemp2 = strTemp2.Replace(@"Υ", @" \varUpsilon ");
-                        strTemp2 = strTemp2.Replace(@"Ω", @" \varOmega ");
-                        strTemp2 = strTemp2.Replace(@"Θ", @" \varTheta ");
-                        strTemp2 = strTemp2.Replace(@"Π", @" \varPi ");
-                        strTemp2 = strTemp2.Replace(@"Φ", @" \varPhi ");
-                        strTemp2 = strTemp2.Replace(@"+", @" + ");
-                        strTemp2 = strTemp2.Replace(@"−", @" - ");
-                        strTemp2 = strTemp2.Replace(@"±", @" \pm ");
-                        strTemp2 = strTemp2.Replace(@"∓", @" \mp ");
-                        strTemp2 = strTemp2.Replace(@"◁", @" \triangleleft ");
-                        strTemp2 = strTemp2.Replace(@"·", @" \cdot ");
-                        strTemp2 = strTemp2.Replace(@"÷", @" \div ");
-                        strTemp2 = strTemp2.Replace(@"▷", @" \triangleright ");
-                        strTemp2 = strTemp2.Replace(@"×", @" \times ");
-                        strTemp2 = strTemp2.Replace(@"∖", @" \setminus ");
-                        strTemp2 = strTemp2.Replace(@"⋆", @" \star ");
-                        strTemp2 = strTemp2.Replace(@"∪", @" \cup ");
-                        strTemp2 = strTemp2.Replace(@"∩", @" \cap ");
-                        strTemp2 = strTemp2.Replace(@"∗", @" \ast ");
-                        strTemp2 = strTemp2.Replace(@"⊔", @" \sqcup ");
-                        strTemp2 = strTemp2.Replace(@"⊓", @" \sqcap ");
-                        strTemp2 = strTemp2.Replace(@"◦", @" \circ ");
-                        strTemp2 = strTemp2.Replace(@"∨", @" \vee ");
-                        strTemp2 = strTemp2.Replace(@"∨", @" \lor ");
-                        strTemp2 = strTemp2.Replace(@"∧", @" \wedge ");
-                        strTemp2 = strTemp2.Replace(@"•", @" \bullet ");
-                        strTemp2 = strTemp2.Replace(@"⊕", @" \oplus ");
-                        strTemp2 = strTemp2.Replace(@"⊖", @" \ominus ");
-                        strTemp2 = strTemp2.Replace(@"⋄", @" \diamond ");
-                        strTemp2 = strTemp2.Replace(@"⊙", @" \odot ");
-                        strTemp2 = strTemp2.Replace(@"⊘", @" \oslash ");
-                        strTemp2 = strTemp2.Replace(@"⊎", @" \uplus ");
-                        strTemp2 = strTemp2.Replace(@"⊗", @" \otimes ");
-                        strTemp2 = strTemp2.Replace(@"⨿", @" \amalg ");
-                        strTemp2 = strTemp2.Replace(@"△", @" \bigtriangleup ");
-                        strTemp2 = strTemp2.Replace(@"▽", @" \bigtriangledown ");
-                        strTemp2 = strTemp2.Replace(@"†", @" \dagger ");
-                        strTemp2 = strTemp2.Replace(@"✁", @" \lhd ");
-                        strTemp2 = strTemp2.Replace(@"✄", @" \rhd ");
-                        strTemp2 = strTemp2.Replace(@"‡", @" \ddagger ");
-                        strTemp2 = strTemp2.Replace(@"✂", @" \unlhd ");
-                        strTemp2 = strTemp2.Replace(@"☎", @" \unrhd ");
-                        strTemp2 = strTemp2.Replace(@"≀", @" \wr ");
-                        strTemp2 = strTemp2.Replace(@"−", @" - ");
+                        strFormula = strFormula.Replace(@"Γ", @" \varGamma ");
+                        strFormula = strFormula.Replace(@"Λ", @" \varLambda ");
+                        strFormula = strFormula.Replace(@"Σ", @" \varSigma ");
+                        strFormula = strFormula.Replace(@"Ψ", @" \varPsi ");
+                        strFormula = strFormula.Replace(@"∆", @" \varDelta ");
+                        strFormula = strFormula.Replace(@"Ξ", @" \varXi ");
+                        strFormula = strFormula.Replace(@"Υ", @" \varUpsilon ");
+                        strFormula = strFormula.Replace(@"Ω", @" \varOmega ");
+                        strFormula = strFormula.Replace(@"Θ", @" \varTheta ");
+                        strFormula = strFormula.Replace(@"Π", @" \varPi ");
+                        strFormula = strFormula.Replace(@"Φ", @" \varPhi ");
+                        strFormula = strFormula.Replace(@"+", @" + ");
+                        strFormula = strFormula.Replace(@"−", @" - ");
+                        strFormula = strFormula.Replace(@"±", @" \pm ");
+                        strFormula = strFormula.Replace(@"∓", @" \mp ");
+                        strFormula = strFormula.Replace(@"◁", @" \triangleleft ");
+                        strFormula = strFormula.Replace(@"·", @" \cdot ");
+                        strFormula = strFormula.Replace(@"÷", @" \div ");
+                        strFormula = strFormula.Replace(@"▷", @" \triangleright ");
+                        strFormula = strFormula.Replace(@"×", @" \times ");
+                        strFormula = strFormula.Replace(@"∖", @" \setminus ");
+                        strFormula = strFormula.Replace(@"⋆", @" \star ");
+                        strFormula = strFormula.Replace(@"∪", @" \cup ");
+                        strFormula = strFormula.Replace(@"∩", @" \cap ");
+                        strFormula = strFormula.Replace(@"∗", @" \ast ");
+                        strFormula = strFormula.Replace(@"⊔", @" \sqcup ");
+                        strFormula = strFormula.Replace(@"⊓", @" \sqcap ");
+                        strFormula = strFormula.Replace(@"◦", @" \circ ");
+                        strFormula = strFormula.Replace(@"∨", @" \vee ");
+                        strFormula = strFormula.Replace(@"∨", @" \lor ");
+                        strFormula = strFormula.Replace(@"∧", @" \wedge ");
+                        strFormula = strFormula.Replace(@"•", @" \bullet ");
+                        strFormula = strFormula.Replace(@"⊕", @" \oplus ");
+                        strFormula = strFormula.Replace(@"⊖", @" \ominus ");
+                        strFormula = strFormula.Replace(@"⋄", @" \diamond ");
+                        strFormula = strFormula.Replace(@"⊙", @" \odot ");
+                        strFormula = strFormula.Replace(@"⊘", @" \oslash ");
+                        strFormula = strFormula.Replace(@"⊎", @" \uplus ");
+                        strFormula = strFormula.Replace(@"⊗", @" \otimes ");
+                        strFormula = strFormula.Replace(@"⨿", @" \amalg ");
+                        strFormula = strFormula.Replace(@"△", @" \bigtriangleup ");
+                        strFormula = strFormula.Replace(@"▽", @" \bigtriangledown ");
+                        strFormula = strFormula.Replace(@"†", @" \dagger ");
+                        strFormula = strFormula.Replace(@"✁", @" \lhd ");
+                        strFormula = strFormula.Replace(@"✄", @" \rhd ");
+                        strFormula = strFormula.Replace(@"‡", @" \ddagger ");
+                        strFormula = strFormula.Replace(@"✂", @" \unlhd ");
+                        strFormula = strFormula.Replace(@"☎", @" \unrhd ");
+                        strFormula = strFormula.Replace(@"≀", @" \wr ");
+                        strFormula = strFormula.Replace(@"−", @" - ");
                         //其它文本替换
-                        strTemp2 = strTemp2.Replace(@"&nbsp;", @" ");
-                        strTemp2 = strTemp2.Replace(@"&lt;", "<");
-                        strTemp2 = strTemp2.Replace(@"&gt;", ">");
-                        strTemp2 = strTemp2.Replace(@"π", @"\pi");
-                        strTemp1 += Uri.EscapeDataString(strTemp2);
-                        string strNewTag = string.Format("<img src=\"{0}\" style=\"display: inline-block; vertical-align: middle;line-height:150%;\" />", DownloadImage(strTemp1, nMathIdx++, tempDir));
+                        strFormula = strFormula.Replace(@"&nbsp;", @" ");
+                        strFormula = strFormula.Replace(@"&lt;", "<");
+                        strFormula = strFormula.Replace(@"&gt;", ">");
+                        strFormula = strFormula.Replace(@"π", @"\pi");
+                        strRendererUrl += Uri.EscapeDataString(strFormula);
+                        string strNewTag = string.Format("<img src=\"{0}\" style=\"display: inline-block; vertical-align: middle;line-height:150%;\" />", DownloadImage(strRendererUrl, nMathIdx++, tempDir));
                         line = line.Replace(match.Value, strNewTag);
                     }
 
-                    stringReader.Write(line);
+                    streamWriter.Write(line);
                 }
                 // Insert altChunk at the start of the Document.Body
                 W.AltChunk altChunk = new W.AltChunk();
