@@ -202,7 +202,7 @@ namespace BridaBex
         }
 
         /// <summary>
-        /// 将ucricet格式化的字符串转换为latex格式的字符串
+        /// 将eq代码格式化的字符串转换为latex格式的字符串
         /// </summary>
         /// <param name="strEq"></param>
         /// <returns></returns>

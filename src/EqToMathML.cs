@@ -106,23 +106,22 @@ namespace BridaBex
                 else if (m.Groups["cmd"].Value.Contains(@"\b"))
                 {
                     #region \b
-                    string dataFilterBegin = @"\lc\";
-                    string dataFilterEnd = @"";
-                    string dataFilterBegin1 = @"\rc\";
-                    string dataFilterEnd1 = @"";
+                    string lcMark = @"\lc\";
+                    string lcStr = @"";
+                    string rcMark = @"\rc\";
+                    string rcStr = @"";
 
-                    string lc = "";
-                    lc = m.Groups["lc"].Value;
+                    string lc = m.Groups["lc"].Value;
                     // Prints the left delimiter to the console on every \b match.
                     System.Console.Out.WriteLine(lc);
-                    int lcPos = m.Value.IndexOf(dataFilterBegin) + dataFilterBegin.Length;
+                    int lcPos = m.Value.IndexOf(lcMark) + lcMark.Length;
                     // The delimiter character follows \lc\ directly, for example "(" in \lc\(.
-                    dataFilterEnd = m.Value.Substring(lcPos, 1);//数据最后处理过程是截掉一个字符
+                    lcStr = m.Value.Substring(lcPos, 1);//数据最后处理过程是截掉一个字符
 
-                    int rcPos = m.Value.IndexOf(dataFilterBegin1) + dataFilterBegin1.Length;
-                    dataFilterEnd1 = m.Value.Substring(rcPos, 1);
+                    int rcPos = m.Value.IndexOf(rcMark) + rcMark.Length;
+                    rcStr = m.Value.Substring(rcPos, 1);
                     
-                    if (dataFilterEnd.Equals("("))
+                    if (lcStr.Equals("("))
                     {
                         strTemp = @"\left ";
                     }
@@ -130,19 +129,19 @@ namespace BridaBex
                     {
                         strTemp = @"\left \";
                     }
-                    strTemp += dataFilterEnd;
+                    strTemp += lcStr;
                     strTemp += m.Groups["con"].Value;
-                    if (dataFilterEnd1.Equals(" "))
+                    if (rcStr.Equals(" "))
                     {
                         strTemp += @"\right .";
                     }
-                    else if (dataFilterEnd1.Equals(")"))
+                    else if (rcStr.Equals(")"))
                     {
-                        strTemp = strTemp + @"\right " + dataFilterEnd1;
+                        strTemp = strTemp + @"\right " + rcStr;
                     }
                     else
                     {
-                        strTemp = strTemp + @"\right \" + dataFilterEnd1;
+                        strTemp = strTemp + @"\right \" + rcStr;
                     }
                     #endregion // \b
                 }
@@ -336,7 +335,7 @@ namespace BridaBex
         }
 
         /// <summary>
-        /// 将ucricet格式化的字符串转换为latex格式的字符串
+        /// 将eq代码格式化的字符串转换为latex格式的字符串
         /// </summary>
         /// <param name="strEq"></param>
         /// <returns></returns>
@@ -355,7 +354,7 @@ namespace BridaBex
         }
 
         /// <summary>
-        /// 将ucricet格式化的字符串转换为mathML格式的字符串
+        /// 将eq代码格式化的字符串转换为mathML格式的字符串
         /// </summary>
         /// <param name="strEq"></param>
         /// <returns></returns>
