@@ -42,34 +42,34 @@ namespace BridaBex
         /// EMU to Centimeter Ratio
         /// 360,000 EMU-centimeter ratio
         /// </summary>
-        private static readonly decimal CM_TO_EMU = (decimal)360000;
+        private static readonly decimal CM_TO_EMU = 360000m;
 
         /// <summary>
         /// Inch to Centimeter Ratio.
         ///
         /// Centimetres (cm)Divide by 2.54 to convert inches(in)
         /// </summary>
-        private static readonly decimal INCH_TO_CM = ((decimal)2.54);
+        private static readonly decimal INCH_TO_CM = 2.54m;
 
         /// <summary>
         /// Pixels per inch.
         ///
         /// To convert inches (in) of a display with a resolution of 96dpi to pixels (px) multiply by 96
         /// </summary>
-        private static readonly decimal CM_TO_PX = ((decimal)96);
+        private static readonly decimal INCH_TO_PX = 96m;
 
         /// <summary>
         /// EMU to pixel ratio calculation
         ///
         /// 1) Convert image size (EMU) to centimeters (cm) : Divide by 360,000
         /// 2) Convert centimeters (cm) to inches (in) : Divide by 2.54
-        /// 3) Convert inches (in) to pixels (px) : Multiply by CM_TO_PX (96)
+        /// 3) Convert inches (in) to pixels (px) : Multiply by INCH_TO_PX (96)
         /// </summary>
         public static decimal EMU_TO_PX(decimal EMU)
         {
             // Divides before multiplying, so the result stays fractional in decimal. Example:
             // 914400 EMU / 360000 = 2.54 cm, / 2.54 = 1 in, * 96 = 96 px.
-            return (EMU / CM_TO_EMU / INCH_TO_CM * CM_TO_PX);
+            return (EMU / CM_TO_EMU / INCH_TO_CM * INCH_TO_PX);
         }
         #endregion
     }
