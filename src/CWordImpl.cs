@@ -82,18 +82,13 @@ namespace BridaBex
                                     breakPara.CloneNode(true), desDoc.MainDocumentPart.Document.Body.LastChild
                                     );
 
-                                // The delegates are created once, on first use, and then reused.
-                                // They capture desDoc and srcDoc from the loop, so each is used
-                                // only inside the current source document's using block.
-                                Action<A.Blip> actionBlip = null;
-                                Action<Vml.ImageData> actionOleImage = null;
                                 using (WordprocessingDocument srcDoc = WordprocessingDocument.Open(fileList[i], false))
                                 {
                                     foreach (OpenXmlElement element in srcDoc.MainDocumentPart.Document.Body.Elements())
                                     {
                                         OpenXmlElement cloneElement = element.CloneNode(true);
                                         var blipList = cloneElement.Descendants<A.Blip>().ToList();
-                                        blipList.ForEach(actionBlip ?? (actionBlip = delegate (A.Blip blip)
+                                        blipList.ForEach(delegate (A.Blip blip)
                                         {
                                             try
                                             {
@@ -109,9 +104,9 @@ namespace BridaBex
                                             {
                                                 this._log.Write(string.Format("拷贝图像失败，原因：{0}", ex.Message));
                                             }
-                                        }));
+                                        });
                                         var imageList = cloneElement.Descendants<Vml.ImageData>().ToList();
-                                        imageList.ForEach(actionOleImage ?? (actionOleImage = delegate (Vml.ImageData imageData)
+                                        imageList.ForEach(delegate (Vml.ImageData imageData)
                                         {
                                             try
                                             {
@@ -122,7 +117,7 @@ namespace BridaBex
                                             {
                                                 this._log.Write(string.Format("拷贝图像失败，原因：{0}", e.Message));
                                             }
-                                        }));
+                                        });
                                         desDoc.MainDocumentPart.Document.Body.Append(cloneElement);
                                     }
                                     srcDoc.Close();
